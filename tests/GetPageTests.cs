@@ -25,7 +25,7 @@ namespace EveCentral.Tests
                     NetworkStream stream = client.GetStream();
                     StreamReader reader  = new StreamReader(stream, Encoding.ASCII);
                     strRequest           = reader.ReadLine();
-                    while (reader.ReadLine() != "") {}
+                    while (!string.IsNullOrEmpty(reader.ReadLine())) {}
 
                     byte[] body = Encoding.ASCII.GetBytes(strPage);
                     byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
