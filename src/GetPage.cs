@@ -17,9 +17,11 @@ namespace EveCentral
         {
             StringBuilder sb       = new StringBuilder();
             Byte[] result          = new Byte[8192];
+            Char[] chars           = new Char[Encoding.UTF8.GetMaxCharCount(result.Length)];
+            Decoder decoder        = Encoding.UTF8.GetDecoder();
 
             HttpWebRequest  request  = (HttpWebRequest)WebRequest.Create("http://www.eve-online.com");
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
             System.IO.Stream ResponseStream = response.GetResponseStream();
 
@@ -35,8 +37,9 @@ namespace EveCentral
                 if (count != 0)
                 {
                     // Decodes only the bytes read this pass, so stale bytes from a longer earlier
-                    // block are not appended.
-                    tempString = System.Text.Encoding.ASCII.GetString(result, 0, count);
+                    // block are not appended; the decoder keeps a UTF-8 character split between two
+                    // blocks until its last bytes arrive.
+                    tempString = new String(chars, 0, decoder.GetChars(result, 0, count, chars, 0));
                     sb.Append(tempString);
                 }
             }

@@ -15,7 +15,7 @@ namespace EveCentral.Tests
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int intPort          = ((IPEndPoint)listener.LocalEndpoint).Port;
-            string strPage       = new string('a', 8192) + "<end/>";
+            string strPage       = new string('a', 8192) + new string('€', 4096) + "<end/>";
             string strRequest    = null;
 
             Task server = Task.Run(() =>
@@ -27,7 +27,7 @@ namespace EveCentral.Tests
                     strRequest           = reader.ReadLine();
                     while (!string.IsNullOrEmpty(reader.ReadLine())) {}
 
-                    byte[] body = Encoding.ASCII.GetBytes(strPage);
+                    byte[] body = Encoding.UTF8.GetBytes(strPage);
                     byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
                     stream.Write(head, 0, head.Length);
                     stream.Write(body, 0, body.Length);
