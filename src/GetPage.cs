@@ -25,7 +25,6 @@ namespace EveCentral
 
             System.IO.Stream ResponseStream = response.GetResponseStream();
 
-            String tempString  = null;
             int count          = 0;
 
             // Reads in blocks of up to 8192 bytes until Read returns 0, which marks the end of the
@@ -39,8 +38,7 @@ namespace EveCentral
                     // Decodes only the bytes read this pass, so stale bytes from a longer earlier
                     // block are not appended; the decoder keeps a UTF-8 character split between two
                     // blocks until its last bytes arrive.
-                    tempString = new String(chars, 0, decoder.GetChars(result, 0, count, chars, 0));
-                    sb.Append(tempString);
+                    sb.Append(chars, 0, decoder.GetChars(result, 0, count, chars, 0));
                 }
             }
             while (count> 0);
